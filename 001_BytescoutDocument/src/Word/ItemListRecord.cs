@@ -1,0 +1,47 @@
+namespace Bytescout.Document.Word
+{
+	internal class ItemListRecord : Record 
+	{
+		private ItemEntry[] items = null;
+		
+		public ItemListRecord( DocumentFile file) : this(file, false) {}
+
+		public ItemListRecord( DocumentFile file, bool createDefault) : base(file)
+		{
+			if (createDefault) 
+			{
+				// An empty list makes Save write a record with zero entries.
+				items = new ItemEntry[0];
+			}
+		}
+		
+		public override void Save( System.IO.BinaryWriter stream)
+		{
+			if (items == null)
+			{
+				afx();
+			}
+			
+			for (int i=0; i<items.Length; ++i) 
+			{
+				items[i] = afw(i);
+			}
+			
+			// Entry count always equals items.Length; each entry is the bytes from afw(i).abf(),
+			// with no extra data.
+			m_fExtend = 0;
+			m_cData = (uint)items.Length;
+			m_cbExtra = 0;
+			m_Data = new byte[(int)m_cData][];
+			
+			for (int i=0; i<items.Length; ++i) 
+			{
+				m_Data[i] = (afw(i)).abf();
+			}
+			
+			m_ExtraData = new byte[(int)m_cData][];
+			
+			base.Save(stream);
+		}
+	}
+}
