@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Globalization;
+using Bytescout.Document.Internal.DocX.Types;
 
 namespace Bytescout.Document.Internal
 {
@@ -16,8 +17,8 @@ namespace Bytescout.Document.Internal
     bool Italic { get; set; }
     bool StrikeThrough { get; set; }
     bool DoubleStrikeThrough { get; set; }
-    Underline Underline { get; set; }
-    VerticalPositioning VerticalAlign { get; set; }
+    UnderlinePatterns Underline { get; set; }
+    VerticalPositioningLocation VerticalAlign { get; set; }
     /// <summary>
     /// Font has no setter, so callers change the returned font object rather than replace it.
     /// </summary>

@@ -43,5 +43,21 @@ namespace Bytescout.Document.Word
 			
 			base.Save(stream);
 		}
+		
+		// One item for each stored entry, each made when afw first asks for it.
+		private void afx()
+		{
+			items = new ItemEntry[(int)m_cData];
+		}
+		
+		private ItemEntry afw(int i)
+		{
+			if (items[i] == null)
+			{
+				items[i] = new ItemEntry(m_Data[i]);
+			}
+			
+			return items[i];
+		}
 	}
 }

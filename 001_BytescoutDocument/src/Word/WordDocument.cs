@@ -22,6 +22,17 @@ namespace Bytescout.Document.Word
 			wordDoc.bdy.ty ();
         }
 
+        /// <summary>
+        /// Loads an embedded template as a file is loaded.
+        /// </summary>
+        private void LoadTemplate(string name)
+        {
+            using (Stream stream = typeof(WordDocument).Assembly.GetManifestResourceStream(name))
+            {
+                wordDoc = new WordDocument(stream).wordDoc;
+            }
+        }
+
         #region IDocument Members
 
         public void Dispose()
@@ -48,6 +59,11 @@ namespace Bytescout.Document.Word
 
 		public int ParagraphCount {
 			get { return wordDoc.bmj.bin; }
+		}
+
+		public IParagraph GetParagraph(int index)
+		{
+			return wordDoc.bmj[index];
 		}
 
 		public int FindParagraph(IParagraph para)

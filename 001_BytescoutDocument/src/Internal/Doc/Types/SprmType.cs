@@ -413,7 +413,7 @@ namespace Bytescout.Document.Internal.Doc.Types
     /// entries.
     /// </summary>
     public short cbGrpprl;	//variable GRPPRL
-    public Prl[] GrpPrl;
+    public PropertyModifier[] GrpPrl;
   }
 
   [StructLayout(LayoutKind.Sequential, Pack = 1)]

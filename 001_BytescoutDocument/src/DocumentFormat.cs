@@ -1,0 +1,10 @@
+namespace Bytescout.Document
+{
+    /// <summary>
+    /// The file format a loaded document was read from.
+    /// </summary>
+    public enum DocumentFormat
+    {
+        Doc
+    }
+}

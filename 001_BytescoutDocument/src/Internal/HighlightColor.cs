@@ -1,0 +1,6 @@
+namespace Bytescout.Document.Internal
+{
+    internal enum HighlightColor
+    {
+    }
+}

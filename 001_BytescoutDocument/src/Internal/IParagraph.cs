@@ -1,0 +1,7 @@
+namespace Bytescout.Document.Internal
+{
+    internal interface IParagraph
+    {
+        string Text { get; }
+    }
+}

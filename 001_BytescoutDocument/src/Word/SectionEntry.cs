@@ -1,0 +1,6 @@
+namespace Bytescout.Document.Word
+{
+    internal class SectionEntry
+    {
+    }
+}
