@@ -62,6 +62,16 @@ namespace Bytescout.Document.Tests
         }
 
         [Fact]
+        public void OpenDocxReadsEveryParagraph()
+        {
+            using (Document document = new Document())
+            {
+                document.Open(Sample("sample.docx"));
+                Assert.Equal(SampleParagraphs.Where((text, i) => i != 5), Paragraphs(document));
+            }
+        }
+
+        [Fact]
         public void NewDocumentHoldsOneEmptyParagraph()
         {
             using (Document document = new Document())

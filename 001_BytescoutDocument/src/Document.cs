@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Bytescout.Document.Internal;
+using Bytescout.Document.Internal.DocX;
 using Bytescout.Document.Word;
 
 namespace Bytescout.Document
@@ -25,7 +26,10 @@ namespace Bytescout.Document
             IDocument opened;
             using (FileStream stream = File.OpenRead(fileName))
             {
-                opened = new WordDocument(stream);
+                if (string.Equals(Path.GetExtension(fileName), ".docx", StringComparison.OrdinalIgnoreCase))
+                    opened = new DocXDocument(stream);
+                else
+                    opened = new WordDocument(stream);
             }
             document.Dispose();
             document = opened;
