@@ -44,9 +44,9 @@ namespace Bytescout.Document.Word
 
         /// <summary>
         /// Reads the Clx from the table stream and splits the main text that its pieces hold into
-        /// the paragraphs of file.bmj.
+        /// file.paragraphs.
         /// </summary>
-        public void ty()
+        public void Read()
         {
             FibHeader fib = file.fib;
             BinaryReader reader = new BinaryReader(file.tableStream);
@@ -82,7 +82,7 @@ namespace Bytescout.Document.Word
                 if (cps[i] < fib.ccpText)
                     text.Append(ReadPiece(pcd, (int)(Math.Min(cps[i + 1], fib.ccpText) - cps[i])));
             }
-            file.bmj = SplitParagraphs(text.ToString());
+            file.paragraphs = SplitParagraphs(text.ToString());
         }
 
         private static Types.PropertyModifier[] ReadGrpPrl(byte[] grpprl)
@@ -118,9 +118,9 @@ namespace Bytescout.Document.Word
         /// Paragraphs end at 0x0D and at 0x07, the end of a cell or row. A field's instruction, from
         /// 0x13 to 0x14, and the field marks are left out; its result stays.
         /// </summary>
-        private static ParagraphList SplitParagraphs(string text)
+        private static List<IParagraph> SplitParagraphs(string text)
         {
-            ParagraphList paragraphs = new ParagraphList();
+            List<IParagraph> paragraphs = new List<IParagraph>();
             StringBuilder paragraph = new StringBuilder();
             // One entry for each open field: true while its instruction is being read.
             Stack<bool> fields = new Stack<bool>();
@@ -183,9 +183,9 @@ namespace Bytescout.Document.Word
             int cbFibRgFcLcb = Marshal.SizeOf(this.fibRgFcLcb);
             this.fibRgFcLcbBuffer = new byte[cbFibRgFcLcb];
             if (createDefault)
-                this.bqt();
+                this.CreateDefault();
             else
-                this.aad();
+                this.Read();
         }
     }
 

@@ -25,10 +25,10 @@ namespace Bytescout.Document.Word
 		
 		public override void Save( System.IO.BinaryWriter stream)
 		{
-			// A record that never got data calls aft() before the base write.
+			// A record that never got data calls CreateEmpty() before the base write.
 			if (m_Data == null)
 			{
-				aft();
+				CreateEmpty();
 			}
 			
 			base.Save(stream);

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using Bytescout.Document.Internal;
 using Bytescout.Document.Internal.Doc;
 using Bytescout.Document.Internal.Doc.CompoundFile;
 
@@ -14,11 +16,11 @@ namespace Bytescout.Document.Word
         public DocumentStream wordDocumentStream;
         public DocumentStream tableStream;
         public FibHeader fib;
-        public ClxTable bdy;
+        public ClxTable clxTable;
         /// <summary>
-        /// The paragraphs of the main text, made by bdy.ty().
+        /// The paragraphs of the main text, made by clxTable.Read().
         /// </summary>
-        public ParagraphList bmj;
+        public List<IParagraph> paragraphs;
 
         /// <summary>
         /// Keeps the bytes it reads, so that Save can write them again.
@@ -34,12 +36,12 @@ namespace Bytescout.Document.Word
         /// <summary>
         /// Reads the FIB and the table stream that it names, and makes the Clx table.
         /// </summary>
-        public void sz()
+        public void Load()
         {
             wordDocumentStream = compoundFile.GetStream("WordDocument");
             fib = new FibHeader(wordDocumentStream);
             tableStream = compoundFile.GetStream(fib.fWhichTblStm ? "1Table" : "0Table");
-            bdy = new ClxTable(this);
+            clxTable = new ClxTable(this);
         }
 
         /// <summary>

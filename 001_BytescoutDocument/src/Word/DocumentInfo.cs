@@ -5,12 +5,12 @@ namespace Bytescout.Document.Word
     /// </summary>
     internal class DocumentInfo
     {
-        public StyleSheetInformation bjr;
+        public StyleSheetInformation styleSheetInformation;
 
         public DocumentInfo()
         {
             // The least style count that [MS-DOC] allows.
-            bjr.cstd = 0x000F;
+            styleSheetInformation.cstd = 0x000F;
         }
     }
 

@@ -33,7 +33,7 @@ namespace Bytescout.Document.Word
         /// <summary>
         /// Reads the FIB from the start of the WordDocument stream.
         /// </summary>
-        private void aad()
+        private void Read()
         {
             BinaryReader reader = new BinaryReader(stream);
             fibBase = StructConverter.ToStruct<Types.Fib.FibBase>(reader.ReadBytes(32));
@@ -60,7 +60,7 @@ namespace Bytescout.Document.Word
         /// <summary>
         /// Fills a FIB of the 2007 layout for a new document.
         /// </summary>
-        private void bqt()
+        private void CreateDefault()
         {
             fibBase.wIdent = 0xA5EC;
             fibBase.nFib = 0x00C1;

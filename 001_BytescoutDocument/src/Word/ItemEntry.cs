@@ -15,7 +15,7 @@ namespace Bytescout.Document.Word
         /// <summary>
         /// The entry's bytes.
         /// </summary>
-        public byte[] abf()
+        public byte[] GetData()
         {
             return data;
         }

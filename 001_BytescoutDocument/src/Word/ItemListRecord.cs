@@ -19,16 +19,16 @@ namespace Bytescout.Document.Word
 		{
 			if (items == null)
 			{
-				afx();
+				CreateItems();
 			}
 			
 			for (int i=0; i<items.Length; ++i) 
 			{
-				items[i] = afw(i);
+				items[i] = GetItem(i);
 			}
 			
-			// Entry count always equals items.Length; each entry is the bytes from afw(i).abf(),
-			// with no extra data.
+			// Entry count always equals items.Length; each entry is the bytes from
+			// GetItem(i).GetData(), with no extra data.
 			m_fExtend = 0;
 			m_cData = (uint)items.Length;
 			m_cbExtra = 0;
@@ -36,7 +36,7 @@ namespace Bytescout.Document.Word
 			
 			for (int i=0; i<items.Length; ++i) 
 			{
-				m_Data[i] = (afw(i)).abf();
+				m_Data[i] = GetItem(i).GetData();
 			}
 			
 			m_ExtraData = new byte[(int)m_cData][];
@@ -44,13 +44,13 @@ namespace Bytescout.Document.Word
 			base.Save(stream);
 		}
 		
-		// One item for each stored entry, each made when afw first asks for it.
-		private void afx()
+		// One item for each stored entry, each made when GetItem first asks for it.
+		private void CreateItems()
 		{
 			items = new ItemEntry[(int)m_cData];
 		}
 		
-		private ItemEntry afw(int i)
+		private ItemEntry GetItem(int i)
 		{
 			if (items[i] == null)
 			{

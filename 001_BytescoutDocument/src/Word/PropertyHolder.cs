@@ -27,9 +27,9 @@ namespace Bytescout.Document.Word
 			if (createDefault) 
 			{
 				documentInfo = new DocumentInfo();
-				// One section slot and one property-modifier list per bjr.cstd of a fresh
-				// DocumentInfo; each list starts empty, never null.
-				sections = new SectionEntry[documentInfo.bjr.cstd];
+				// One section slot and one property-modifier list per styleSheetInformation.cstd of a
+				// fresh DocumentInfo; each list starts empty, never null.
+				sections = new SectionEntry[documentInfo.styleSheetInformation.cstd];
 				propertyModifiers = new PropertyModifier[sections.Length][];
 				
 				for (int i=0; i<propertyModifiers.Length; ++i)

@@ -26,7 +26,7 @@ namespace Bytescout.Document.Word
         /// <summary>
         /// Gives a record with no data an empty table.
         /// </summary>
-        protected void aft()
+        protected void CreateEmpty()
         {
             m_fExtend = 0xFFFF;
             m_cData = 0;

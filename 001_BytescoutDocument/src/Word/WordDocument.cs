@@ -18,8 +18,8 @@ namespace Bytescout.Document.Word
         public WordDocument(Stream stream)
 		{
 			wordDoc = new DocumentFile (stream);
-			wordDoc.sz();
-			wordDoc.bdy.ty ();
+			wordDoc.Load();
+			wordDoc.clxTable.Read();
         }
 
         /// <summary>
@@ -58,12 +58,12 @@ namespace Bytescout.Document.Word
 
 
 		public int ParagraphCount {
-			get { return wordDoc.bmj.bin; }
+			get { return wordDoc.paragraphs.Count; }
 		}
 
 		public IParagraph GetParagraph(int index)
 		{
-			return wordDoc.bmj[index];
+			return wordDoc.paragraphs[index];
 		}
 
 		public int FindParagraph(IParagraph para)
