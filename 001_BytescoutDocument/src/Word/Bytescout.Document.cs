@@ -168,7 +168,7 @@ namespace Bytescout.Document.Word
         private Types.Fib.FibBase fibBase;
         private Types.Fib.FibRgW97 fibRgW;
         private Types.Fib.FibRgLw97 fibRgLw;
-        private Types.Fib.FibRbFcLcb2007 fibRgFcLcb;
+        private Types.Fib.FibRgFcLcb2007 fibRgFcLcb;
         private Types.Fib.FibRgCswNewData2007 fibRgCswNew;
 
         public FibHeader(DocumentStream stream) : this(stream, false)
@@ -178,7 +178,7 @@ namespace Bytescout.Document.Word
         public FibHeader(DocumentStream stream, bool createDefault)
         {
             this.stream = stream;
-            // Allocated before either branch below runs, sized to one marshalled FibRbFcLcb2007
+            // Allocated before either branch below runs, sized to one marshalled FibRgFcLcb2007
             // block.
             int cbFibRgFcLcb = Marshal.SizeOf(this.fibRgFcLcb);
             this.fibRgFcLcbBuffer = new byte[cbFibRgFcLcb];

@@ -47,7 +47,7 @@ namespace Bytescout.Document.Word
             // Older files carry fewer pairs than the block holds: the rest stays zero.
             byte[] pairs = reader.ReadBytes(cbRgFcLcb * 8);
             Array.Copy(pairs, fibRgFcLcbBuffer, Math.Min(pairs.Length, fibRgFcLcbBuffer.Length));
-            fibRgFcLcb = StructConverter.ToStruct<Types.Fib.FibRbFcLcb2007>(fibRgFcLcbBuffer);
+            fibRgFcLcb = StructConverter.ToStruct<Types.Fib.FibRgFcLcb2007>(fibRgFcLcbBuffer);
             cswNew = reader.ReadUInt16();
             if (cswNew != 0)
             {

@@ -8,7 +8,7 @@ namespace Bytescout.Document.Internal.Doc.Types.Fib
     /// reader uses is named.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    internal struct FibRbFcLcb2007
+    internal struct FibRgFcLcb2007
     {
         #region reserved
         /// <summary>
