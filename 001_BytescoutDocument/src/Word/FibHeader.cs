@@ -1,12 +1,44 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
+using Bytescout.Document.Internal.Doc;
 using Bytescout.Document.Internal.Util;
 using Types = Bytescout.Document.Internal.Doc.Types;
 
 namespace Bytescout.Document.Word
 {
-    internal partial class FibHeader
+    internal class FibHeader
     {
+        private static string InvalidFibMessage = "Invalid Fib";
+        private DocumentStream stream;
+        private ushort csw;
+        private ushort cslw;
+        private ushort cbRgFcLcb;
+        private ushort cswNew;
+        public ushort cswNewDataCount;
+        private byte[] fibRgFcLcbBuffer;
+        private Types.Fib.FibBase fibBase;
+        private Types.Fib.FibRgW97 fibRgW;
+        private Types.Fib.FibRgLw97 fibRgLw;
+        private Types.Fib.FibRgFcLcb2007 fibRgFcLcb;
+        private Types.Fib.FibRgCswNewData2007 fibRgCswNew;
+
+        public FibHeader(DocumentStream stream) : this(stream, false)
+        {
+        }
+
+        public FibHeader(DocumentStream stream, bool createDefault)
+        {
+            this.stream = stream;
+            // Allocated before either branch below runs, sized to one marshalled FibRgFcLcb2007
+            // block.
+            this.fibRgFcLcbBuffer = new byte[Marshal.SizeOf(this.fibRgFcLcb)];
+            if (createDefault)
+                this.CreateDefault();
+            else
+                this.Read();
+        }
+
         public uint ccpText
         {
             get { return fibRgLw.ccpText; }

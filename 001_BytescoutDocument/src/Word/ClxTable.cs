@@ -7,7 +7,6 @@ namespace Bytescout.Document.Word
     using System.Runtime.InteropServices;
     using System.Text;
     using Bytescout.Document.Internal;
-    using Bytescout.Document.Internal.Doc;
     using Bytescout.Document.Internal.Util;
     using Types = Bytescout.Document.Internal.Doc.Types;
 
@@ -152,67 +151,6 @@ namespace Bytescout.Document.Word
                 }
             }
             return paragraphs;
-        }
-    }
-
-    internal partial class FibHeader
-    {
-        private static string InvalidFibMessage = "Invalid Fib";
-        private DocumentStream stream;
-        private ushort csw;
-        private ushort cslw;
-        private ushort cbRgFcLcb;
-        private ushort cswNew;
-        public ushort cswNewDataCount;
-        private byte[] fibRgFcLcbBuffer;
-        private Types.Fib.FibBase fibBase;
-        private Types.Fib.FibRgW97 fibRgW;
-        private Types.Fib.FibRgLw97 fibRgLw;
-        private Types.Fib.FibRgFcLcb2007 fibRgFcLcb;
-        private Types.Fib.FibRgCswNewData2007 fibRgCswNew;
-
-        public FibHeader(DocumentStream stream) : this(stream, false)
-        {
-        }
-
-        public FibHeader(DocumentStream stream, bool createDefault)
-        {
-            this.stream = stream;
-            // Allocated before either branch below runs, sized to one marshalled FibRgFcLcb2007
-            // block.
-            int cbFibRgFcLcb = Marshal.SizeOf(this.fibRgFcLcb);
-            this.fibRgFcLcbBuffer = new byte[cbFibRgFcLcb];
-            if (createDefault)
-                this.CreateDefault();
-            else
-                this.Read();
-        }
-    }
-
-    internal class PlcfSedTable
-    {
-        private static string InvalidPlcfSedMessage = "Invalid PlcfSed";
-        private uint[] cpBoundaries;
-        private Types.Sed[] seds;
-        private SedEntry[] sedEntries;
-        private DocumentFile file;
-
-        public PlcfSedTable(DocumentFile file) : this(file, false)
-        {
-        }
-
-        public PlcfSedTable(DocumentFile file, bool createDefault)
-        {
-            this.file = file;
-            // Without createDefault, all three arrays stay null in this constructor.
-            if (createDefault)
-            {
-                // Boundaries always outnumber entries by one, so an empty table still holds a
-                // single boundary alongside zero seds and zero entries.
-                this.cpBoundaries = new uint[1];
-                this.seds = new Types.Sed[0];
-                this.sedEntries = new SedEntry[0];
-            }
         }
     }
 }
