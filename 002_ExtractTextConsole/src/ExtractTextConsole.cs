@@ -22,7 +22,7 @@ namespace ExtractTextConsole
                 {
                     document.Open(args[0]);
 
-                    for (int i = 0; i <= document.ParagraphCount - 1; i++)
+                    for (int i = 0; i < document.ParagraphCount; i++)
                     {
                         Paragraph p = document.GetParagraph(i);
                         // A null paragraph is skipped, so nothing is printed for that index.

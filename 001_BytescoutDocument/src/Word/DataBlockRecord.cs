@@ -12,8 +12,8 @@ namespace Bytescout.Document.Word
 				m_fExtend = 0xFFFF;
 				m_cData = 18;
 				m_cbExtra = 0;
-				m_Data = new byte[(int)m_cData][];
-				m_ExtraData = new byte[(int)m_cData][];
+				m_Data = new byte[m_cData][];
+				m_ExtraData = new byte[m_cData][];
 				
 				for (int i=0; i<m_Data.Length; ++i) 
 				{

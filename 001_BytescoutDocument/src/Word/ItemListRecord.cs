@@ -32,14 +32,14 @@ namespace Bytescout.Document.Word
 			m_fExtend = 0;
 			m_cData = (uint)items.Length;
 			m_cbExtra = 0;
-			m_Data = new byte[(int)m_cData][];
+			m_Data = new byte[m_cData][];
 			
 			for (int i=0; i<items.Length; ++i) 
 			{
 				m_Data[i] = GetItem(i).GetData();
 			}
 			
-			m_ExtraData = new byte[(int)m_cData][];
+			m_ExtraData = new byte[m_cData][];
 			
 			base.Save(stream);
 		}
@@ -47,7 +47,7 @@ namespace Bytescout.Document.Word
 		// One item for each stored entry, each made when GetItem first asks for it.
 		private void CreateItems()
 		{
-			items = new ItemEntry[(int)m_cData];
+			items = new ItemEntry[m_cData];
 		}
 		
 		private ItemEntry GetItem(int i)
