@@ -50,7 +50,7 @@ namespace Bytescout.Document.Word
             FibHeader fib = file.fib;
             BinaryReader reader = new BinaryReader(file.tableStream);
             file.tableStream.Position = fib.fcClx;
-            ArrayList prcList = new ArrayList();
+            List<Types.Prc> prcList = new List<Types.Prc>();
             byte clxt = reader.ReadByte();
             while (clxt == 0x01)
             {
@@ -63,7 +63,7 @@ namespace Bytescout.Document.Word
             }
             if (clxt != 0x02)
                 throw new InvalidDataException(InvalidClxMessage);
-            this.prcs = (Types.Prc[])prcList.ToArray(typeof(Types.Prc));
+            this.prcs = prcList.ToArray();
 
             // The Pcdt: n + 1 CPs, then the n Pcds of the pieces between them.
             int count = (int)((reader.ReadUInt32() - 4) / 12);
